@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class PostgameScreen : MonoBehaviour {
+	public void GotoCharacterSelect() {
+		Application.LoadLevel("character_select");
+	}
+}
