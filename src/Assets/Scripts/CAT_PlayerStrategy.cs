@@ -124,7 +124,7 @@ public class PlayerStrategy : MonoBehaviour
 					if(card.Data().activity.HasValue)
 					{
 						CardActivity activity = card.Data().activity.Value;
-						if(activity.trigger == CardActivity.TriggerType.kPlayed)
+						if(activity.trigger == CardActivity.Trigger.kPlay)
 						{
 							CardActivityContext context = new CardActivityContext(card, null, slot);
 							activityNet += NetIfRunningActivity(activity, context);

@@ -4,7 +4,6 @@ using System.Collections;
 using System.Collections.Generic;
 
 using Midi = Daldalin.Audio.Midi;
-using MidiParser = Daldalin.Audio.Midi.MidiParser;
 
 /// <summary>
 /// CardAudio describes the type of audio content associated with a card - its routing tag, the type of

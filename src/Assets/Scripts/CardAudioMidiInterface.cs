@@ -1,6 +1,5 @@
 using Daldalin.Audio;
 using Midi = Daldalin.Audio.Midi;
-using MidiParser = Daldalin.Audio.Midi.MidiParser;
 
 /// <summary>
 /// Receives midi playback events through a registered play cursor. Notes 0, 1 and 2 are

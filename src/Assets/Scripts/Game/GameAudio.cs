@@ -96,7 +96,7 @@ public class GameAudio : MonoBehaviour
 		Daldalin.Audio.MusicHandleLock musicLock = new Daldalin.Audio.MusicHandleLock(mMasterTimelineHandle);
 		if (musicLock.OK())
 		{
-			Daldalin.Audio.TimelinePosition timelinePos = Daldalin.Audio.Music.GetCurrentSongPos(mMasterTimelineHandle);
+			Daldalin.Audio.SongPos timelinePos = Daldalin.Audio.Music.GetCurrentSongPos(mMasterTimelineHandle);
 			tick = timelinePos.GetElapsedTicks();
 
 			musicLock.Release();
