@@ -50,6 +50,7 @@ public class Camera : Behaviour {
     get {
       if (!sMain) {
         var go = new GameObject("Main Camera") { tag = "MainCamera" };
+        go.transform.position = new Vector3(0, 100f, 0);
         sMain = go.AddComponent<Camera>();
         DontDestroyOnLoad(go);
       }

@@ -20,6 +20,7 @@ public static class Host {
   internal static int mDownFrame = -1, mUpFrame = -1;
   internal static readonly List<string> mGuiDrawn = new List<string>(), mGuiClicks = new List<string>();
   static List<string> sGuiLast = new List<string>();
+  static readonly List<string> sGuiOwners = new List<string>();
   static readonly List<GameObject> sObjects = new List<GameObject>();
   static readonly Dictionary<string, Action> sLevels = new Dictionary<string, Action>();
   static readonly List<Coroutine> sCoroutines = new List<Coroutine>();
@@ -94,8 +95,12 @@ public static class Host {
       }
     }
     mGuiDrawn.Clear();
+    sGuiOwners.Clear();
     foreach (var mb in Scripts()) {
-      if (mb.mStarted && mb.enabled && Active(mb.gameObject)) Send(mb, "OnGUI");
+      if (!mb.mStarted || !mb.enabled || !Active(mb.gameObject)) continue;
+      int before = mGuiDrawn.Count;
+      Send(mb, "OnGUI");
+      for (int i = before; i < mGuiDrawn.Count; i++) sGuiOwners.Add(mb.name);
     }
     sGuiLast = new List<string>(mGuiDrawn);
     mGuiClicks.Clear();
@@ -136,6 +141,7 @@ public static class Host {
     mGuiDrawn.Clear();
     mGuiClicks.Clear();
     sGuiLast.Clear();
+    sGuiOwners.Clear();
     Time.time = Time.timeSinceLevelLoad = 0;
     Time.frameCount = 0;
     FrameTime = 1f / 30f;
@@ -184,7 +190,7 @@ public static class Host {
   public static string Screen() {
     var sb = new StringBuilder();
     foreach (var go in Live()) if (go.transform.parent == null) Describe(go, sb);
-    foreach (var label in sGuiLast) sb.AppendLine("[" + label + "]");
+    for (int i = 0; i < sGuiLast.Count; i++) sb.AppendLine(sGuiOwners[i] + ": [" + sGuiLast[i] + "]");
     return sb.ToString();
   }
 
@@ -220,6 +226,8 @@ public static class Host {
       if (go.transform.parent == null && !go.mKeep && !Template(go)) DestroyNow(go);
     }
     mLevel = name;
+    sGuiLast.Clear();
+    sGuiOwners.Clear();
     Time.timeSinceLevelLoad = 0;
     Build(build);
   }
