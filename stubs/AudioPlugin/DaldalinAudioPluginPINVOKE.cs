@@ -17,14 +17,11 @@ public static bool CSharp_AudioEmitterCom_Is3D(HandleRef a0) { return default; }
 public static bool CSharp_AudioEmitterCom_IsPlaying(HandleRef a0) { return default; }
 public static void CSharp_AudioEmitterCom_KillAllSounds(HandleRef a0) { }
 public static void CSharp_AudioEmitterCom_PauseAllSounds(HandleRef a0) { }
-public static uint CSharp_AudioEmitterCom_PlayMusic__SWIG_0(HandleRef a0, HandleRef a1) { return default; }
 public static uint CSharp_AudioEmitterCom_PlayMusic__SWIG_1(HandleRef a0, string a1, int a2, int a3, int a4) { return default; }
 public static uint CSharp_AudioEmitterCom_PlayMusic__SWIG_2(HandleRef a0, string a1, int a2, int a3) { return default; }
-public static uint CSharp_AudioEmitterCom_PlayMusic__SWIG_3(HandleRef a0, string a1, int a2) { return default; }
 public static uint CSharp_AudioEmitterCom_PlayMusic__SWIG_4(HandleRef a0, string a1) { return default; }
 public static uint CSharp_AudioEmitterCom_PlayMusic__SWIG_5(HandleRef a0, string a1, string a2) { return default; }
 public static uint CSharp_AudioEmitterCom_PlaySound__SWIG_0(HandleRef a0, HandleRef a1) { return default; }
-public static uint CSharp_AudioEmitterCom_PlaySound__SWIG_1(HandleRef a0, string a1) { return default; }
 public static uint CSharp_AudioEmitterCom_PrepareMusic__SWIG_0(HandleRef a0, string a1, int a2) { return default; }
 public static uint CSharp_AudioEmitterCom_PrepareMusic__SWIG_1(HandleRef a0, string a1) { return default; }
 public static uint CSharp_AudioEmitterCom_PrepareMusic__SWIG_2(HandleRef a0, string a1, string a2) { return default; }
@@ -32,7 +29,6 @@ public static uint CSharp_AudioEmitterCom_PrepareSound(HandleRef a0, string a1) 
 public static void CSharp_AudioEmitterCom_Set2D(HandleRef a0, bool a1) { }
 public static void CSharp_AudioEmitterCom_Set3D(HandleRef a0, bool a1) { }
 public static void CSharp_AudioEmitterCom_SetParameter(HandleRef a0, string a1, float a2) { }
-public static void CSharp_AudioEmitterCom_StopAllSounds(HandleRef a0) { }
 public static void CSharp_AudioGeneratorManager_FreeGenerator(HandleRef a0, HandleRef a1) { }
 public static uint CSharp_AudioGeneratorManager_GetNumFreeGenerators(HandleRef a0) { return default; }
 public static IntPtr CSharp_AudioGeneratorManager_Play__SWIG_0(HandleRef a0, HandleRef a1) { return default; }
@@ -145,7 +141,6 @@ public static void CSharp_FmodAudioStreamResource_StartAsyncSampleProcessor(Hand
 public static void CSharp_FmodAudioStreamResource_StopAsyncProcess(HandleRef a0, bool a1) { }
 public static void CSharp_FmodAudioStreamResource_WaitForAsyncProcessToComplete(HandleRef a0) { }
 public static string CSharp_FmodRoutingInfo_fmodEventName_get(HandleRef a0) { return default; }
-public static void CSharp_FmodRoutingInfo_fmodEventName_set(HandleRef a0, string a1) { }
 public static string CSharp_FmodRoutingInfo_fmodMixerGroupName_get(HandleRef a0) { return default; }
 public static void CSharp_FmodRoutingInfo_fmodMixerGroupName_set(HandleRef a0, string a1) { }
 public static IntPtr CSharp_FmodStudioSoundGeneratorManagerUpcast(IntPtr a0) { return a0; }
@@ -212,7 +207,6 @@ public static string CSharp_GetCachedResourcePath__SWIG_0(HandleRef a0, string a
 public static string CSharp_GetCachedResourcePath__SWIG_1(HandleRef a0) { return default; }
 public static string CSharp_GetLoadedEventAtIdx(uint a0) { return default; }
 public static uint CSharp_GetNullObjectId() { return default; }
-public static void CSharp_Init(string a0, bool a1) { }
 public static void CSharp_InstrumentHandleLock_AddAudioThreadClient(HandleRef a0, HandleRef a1) { }
 public static void CSharp_InstrumentHandleLock_AllNotesOff(HandleRef a0) { }
 public static IntPtr CSharp_InstrumentHandleLock_AsAudioGenerator(HandleRef a0) { return default; }
@@ -274,7 +268,6 @@ public static bool CSharp_InstrumentHandleLock_ShouldPrintMidiActivity(HandleRef
 public static IntPtr CSharp_InstrumentHandleLock___deref__(HandleRef a0) { return default; }
 public static IntPtr CSharp_InstrumentHandleLock_mContainer_get(HandleRef a0) { return default; }
 public static void CSharp_InstrumentHandleLock_mContainer_set(HandleRef a0, HandleRef a1) { }
-public static IntPtr CSharp_LoadResource(string a0) { return default; }
 public static string CSharp_MakeResourceCompanionFilepath(HandleRef a0) { return default; }
 public static bool CSharp_MeasureMap_AddTimeSignature__SWIG_0(HandleRef a0, int a1, int a2, int a3, bool a4) { return default; }
 public static bool CSharp_MeasureMap_AddTimeSignature__SWIG_1(HandleRef a0, int a1, int a2, int a3) { return default; }
@@ -347,8 +340,6 @@ public static byte CSharp_Midi_GetType(byte a0) { return default; }
 public static bool CSharp_Midi_HasData(byte a0) { return default; }
 public static bool CSharp_Midi_IsChanPres(byte a0) { return default; }
 public static bool CSharp_Midi_IsControl(byte a0) { return default; }
-public static bool CSharp_Midi_IsNoteOff(byte a0) { return default; }
-public static bool CSharp_Midi_IsNoteOn(byte a0) { return default; }
 public static bool CSharp_Midi_IsPitch(byte a0) { return default; }
 public static bool CSharp_Midi_IsPolyPres(byte a0) { return default; }
 public static bool CSharp_Midi_IsProgram(byte a0) { return default; }
@@ -357,77 +348,6 @@ public static bool CSharp_Midi_IsSystem(byte a0) { return default; }
 public static uint CSharp_Midi_PackMsg(byte a0, byte a1, byte a2, byte a3) { return default; }
 public static float CSharp_Midi_TempoToBPM(int a0) { return default; }
 public static float CSharp_Midi_kBeatsPerTick_get() { return default; }
-public static byte CSharp_Midi_kChanPres_get() { return default; }
-public static byte CSharp_Midi_kChannelMask_get() { return default; }
-public static byte CSharp_Midi_kControl_get() { return default; }
-public static byte CSharp_Midi_kCtrl_AllNotesOff_get() { return default; }
-public static byte CSharp_Midi_kCtrl_AllSoundOff_get() { return default; }
-public static byte CSharp_Midi_kCtrl_Balance_get() { return default; }
-public static byte CSharp_Midi_kCtrl_Bank_get() { return default; }
-public static byte CSharp_Midi_kCtrl_Breath_get() { return default; }
-public static byte CSharp_Midi_kCtrl_DataCoarse_get() { return default; }
-public static byte CSharp_Midi_kCtrl_DataFine_get() { return default; }
-public static byte CSharp_Midi_kCtrl_Expression_get() { return default; }
-public static byte CSharp_Midi_kCtrl_Hold2_get() { return default; }
-public static byte CSharp_Midi_kCtrl_Hold_get() { return default; }
-public static byte CSharp_Midi_kCtrl_Legato_get() { return default; }
-public static byte CSharp_Midi_kCtrl_ModWheel_get() { return default; }
-public static byte CSharp_Midi_kCtrl_Pan_get() { return default; }
-public static byte CSharp_Midi_kCtrl_Portamento_get() { return default; }
-public static byte CSharp_Midi_kCtrl_RPNCourse_get() { return default; }
-public static byte CSharp_Midi_kCtrl_RPNFine_get() { return default; }
-public static byte CSharp_Midi_kCtrl_Reset_get() { return default; }
-public static byte CSharp_Midi_kCtrl_SoftPedal_get() { return default; }
-public static byte CSharp_Midi_kCtrl_Sustenuto_get() { return default; }
-public static byte CSharp_Midi_kCtrl_Volume_get() { return default; }
-public static byte CSharp_Midi_kFile_Escape_get() { return default; }
-public static byte CSharp_Midi_kFile_Meta_get() { return default; }
-public static byte CSharp_Midi_kFile_SysEx_get() { return default; }
-public static byte CSharp_Midi_kMaxNote_get() { return default; }
-public static byte CSharp_Midi_kMaxNumNotes_get() { return default; }
-public static byte CSharp_Midi_kMaxVelocity_get() { return default; }
-public static byte CSharp_Midi_kMessageTypeMask_get() { return default; }
-public static byte CSharp_Midi_kMeta_ChannelPrefix_get() { return default; }
-public static byte CSharp_Midi_kMeta_Copyright_get() { return default; }
-public static byte CSharp_Midi_kMeta_CuePoint_get() { return default; }
-public static byte CSharp_Midi_kMeta_EndOfTrack_get() { return default; }
-public static byte CSharp_Midi_kMeta_InstrumentName_get() { return default; }
-public static byte CSharp_Midi_kMeta_KeySig_get() { return default; }
-public static byte CSharp_Midi_kMeta_Lyric_get() { return default; }
-public static byte CSharp_Midi_kMeta_Marker_get() { return default; }
-public static byte CSharp_Midi_kMeta_Port_get() { return default; }
-public static byte CSharp_Midi_kMeta_SMPTE_get() { return default; }
-public static byte CSharp_Midi_kMeta_Special_get() { return default; }
-public static byte CSharp_Midi_kMeta_Tempo_get() { return default; }
-public static byte CSharp_Midi_kMeta_Text_get() { return default; }
-public static byte CSharp_Midi_kMeta_TimeSig_get() { return default; }
-public static byte CSharp_Midi_kMeta_TrackName_get() { return default; }
-public static byte CSharp_Midi_kMiddleC_get() { return default; }
-public static byte CSharp_Midi_kMinNote_get() { return default; }
-public static byte CSharp_Midi_kMinVelocity_get() { return default; }
-public static byte CSharp_Midi_kNoteOff_get() { return default; }
-public static byte CSharp_Midi_kNoteOn_get() { return default; }
-public static byte CSharp_Midi_kNumChannels_get() { return default; }
-public static byte CSharp_Midi_kPitch_get() { return default; }
-public static byte CSharp_Midi_kPolyPres_get() { return default; }
-public static byte CSharp_Midi_kProgram_get() { return default; }
-public static byte CSharp_Midi_kRPN_BendRangeC_get() { return default; }
-public static byte CSharp_Midi_kRPN_BendRangeF_get() { return default; }
-public static byte CSharp_Midi_kRealTimeMask_get() { return default; }
-public static byte CSharp_Midi_kStatusBitMask_get() { return default; }
-public static byte CSharp_Midi_kSys_ActiveSense_get() { return default; }
-public static byte CSharp_Midi_kSys_Continue_get() { return default; }
-public static byte CSharp_Midi_kSys_EOX_get() { return default; }
-public static byte CSharp_Midi_kSys_MTC_get() { return default; }
-public static byte CSharp_Midi_kSys_Reset_get() { return default; }
-public static byte CSharp_Midi_kSys_SongPos_get() { return default; }
-public static byte CSharp_Midi_kSys_SongSelect_get() { return default; }
-public static byte CSharp_Midi_kSys_Start_get() { return default; }
-public static byte CSharp_Midi_kSys_Stop_get() { return default; }
-public static byte CSharp_Midi_kSys_TimingClock_get() { return default; }
-public static byte CSharp_Midi_kSys_TuneRequest_get() { return default; }
-public static byte CSharp_Midi_kSystem_get() { return default; }
-public static int CSharp_Midi_kTicksPerBeatInt_get() { return default; }
 public static float CSharp_Midi_kTicksPerBeat_get() { return default; }
 public static IntPtr CSharp_MoggGeneratorManagerUpcast(IntPtr a0) { return a0; }
 public static IntPtr CSharp_MoggGeneratorManager_AllocateGenerator(HandleRef a0) { return default; }
@@ -678,7 +598,6 @@ public static uint CSharp_MusicHandleLock_GetHandle(HandleRef a0) { return defau
 public static void CSharp_MusicHandleLock_GetLastLoopTicks(HandleRef a0, ref int a1, ref int a2) { }
 public static int CSharp_MusicHandleLock_GetLengthMeasures(HandleRef a0) { return default; }
 public static int CSharp_MusicHandleLock_GetLengthTicks(HandleRef a0) { return default; }
-public static IntPtr CSharp_MusicHandleLock_GetMusicTimelineGenerator(HandleRef a0) { return default; }
 public static bool CSharp_MusicHandleLock_GetMute(HandleRef a0) { return default; }
 public static int CSharp_MusicHandleLock_GetNumSections(HandleRef a0) { return default; }
 public static int CSharp_MusicHandleLock_GetNumTracks(HandleRef a0) { return default; }
@@ -707,13 +626,11 @@ public static bool CSharp_MusicHandleLock_LoopSection__SWIG_2(HandleRef a0, stri
 public static bool CSharp_MusicHandleLock_LoopSection__SWIG_3(HandleRef a0, string a1) { return default; }
 public static bool CSharp_MusicHandleLock_Loop__SWIG_0(HandleRef a0, int a1, int a2, int a3) { return default; }
 public static bool CSharp_MusicHandleLock_Loop__SWIG_1(HandleRef a0, int a1, int a2) { return default; }
-public static bool CSharp_MusicHandleLock_OK(HandleRef a0) { return default; }
 public static void CSharp_MusicHandleLock_Pause(HandleRef a0) { }
 public static bool CSharp_MusicHandleLock_ReadyToPlay(HandleRef a0) { return default; }
 public static void CSharp_MusicHandleLock_ReassignSlavesTo(HandleRef a0, HandleRef a1) { }
 public static bool CSharp_MusicHandleLock_RegisterHiResMidiPlayCursor(HandleRef a0, HandleRef a1) { return default; }
 public static bool CSharp_MusicHandleLock_RegisterLowResMidiPlayCursor(HandleRef a0, HandleRef a1) { return default; }
-public static void CSharp_MusicHandleLock_Release(HandleRef a0) { }
 public static bool CSharp_MusicHandleLock_RemoveSyncSlave(HandleRef a0, HandleRef a1) { return default; }
 public static void CSharp_MusicHandleLock_SeekToContentTick(HandleRef a0, int a1) { }
 public static void CSharp_MusicHandleLock_SeekToMs(HandleRef a0, float a1) { }
@@ -757,7 +674,6 @@ public static void CSharp_MusicTimelineGenerator_GetLengthTimeSigAndTempo(Handle
 public static float CSharp_MusicTimelineGenerator_GetTimelineMs(HandleRef a0) { return default; }
 public static bool CSharp_MusicTimelineGenerator_ReadyToPlay(HandleRef a0) { return default; }
 public static void CSharp_MusicTimelineGenerator_SeekToMs(HandleRef a0, float a1) { }
-public static void CSharp_MusicTimelineGenerator_SetLengthTimeSigAndTempo__SWIG_0(HandleRef a0, int a1, float a2, int a3, int a4) { }
 public static void CSharp_MusicTimelineGenerator_SetLengthTimeSigAndTempo__SWIG_1(HandleRef a0, int a1, float a2, int a3) { }
 public static void CSharp_MusicTimelineGenerator_SetLengthTimeSigAndTempo__SWIG_2(HandleRef a0, int a1, float a2) { }
 public static void CSharp_MusicTimelineGenerator_SetParameter(HandleRef a0, string a1, float a2) { }
@@ -766,7 +682,6 @@ public static void CSharp_Music_ClearLoop(uint a0, bool a1) { }
 public static int CSharp_Music_FindSectionindex(uint a0, string a1) { return default; }
 public static int CSharp_Music_FindTrackIndex(uint a0, string a1) { return default; }
 public static string CSharp_Music_GetCurrentSectionName(uint a0) { return default; }
-public static IntPtr CSharp_Music_GetCurrentSongPos(uint a0) { return default; }
 public static int CSharp_Music_GetCurrentSongTick(uint a0) { return default; }
 public static int CSharp_Music_GetNumSections(uint a0) { return default; }
 public static int CSharp_Music_GetNumTracks(uint a0) { return default; }
@@ -784,7 +699,6 @@ public static bool CSharp_Music_LoopSection__SWIG_1(uint a0, int a1) { return de
 public static bool CSharp_Music_LoopSection__SWIG_2(uint a0, string a1, int a2) { return default; }
 public static bool CSharp_Music_LoopSection__SWIG_3(uint a0, string a1) { return default; }
 public static bool CSharp_Music_RegisterHiResMidiPlayCursor(uint a0, HandleRef a1) { return default; }
-public static bool CSharp_Music_RegisterLowResMidiPlayCursor(uint a0, HandleRef a1) { return default; }
 public static void CSharp_Music_SeekToContentTick(uint a0, int a1) { }
 public static void CSharp_Music_SeekToSongTick(uint a0, int a1) { }
 public static void CSharp_Music_SetSpeed(uint a0, float a1) { }
@@ -797,28 +711,17 @@ public static void CSharp_Music_SetTrackDb__SWIG_1(uint a0, int a1, float a2) { 
 public static void CSharp_Music_SetTrackGain__SWIG_0(uint a0, int a1, float a2, float a3) { }
 public static void CSharp_Music_SetTrackGain__SWIG_1(uint a0, int a1, float a2) { }
 public static void CSharp_Music_SetTrackMute(uint a0, int a1, bool a2) { }
-public static void CSharp_Music_UnregisterMidiPlayCursor(uint a0, HandleRef a1) { }
 public static uint CSharp_NewAudioEmitter(string a0) { return default; }
 public static uint CSharp_NewAudioListener(string a0) { return default; }
 public static IntPtr CSharp_PlayArgs_emitter_get(HandleRef a0) { return default; }
-public static void CSharp_PlayArgs_emitter_set(HandleRef a0, HandleRef a1) { }
-public static IntPtr CSharp_PlayArgs_fmodRouting_get(HandleRef a0) { return default; }
 public static void CSharp_PlayArgs_fmodRouting_set(HandleRef a0, HandleRef a1) { }
 public static string CSharp_PlayArgs_name_get(HandleRef a0) { return default; }
-public static void CSharp_PlayArgs_name_set(HandleRef a0, string a1) { }
 public static bool CSharp_PlayArgs_paused_get(HandleRef a0) { return default; }
-public static void CSharp_PlayArgs_paused_set(HandleRef a0, bool a1) { }
 public static IntPtr CSharp_PlayMusicArgsUpcast(IntPtr a0) { return a0; }
 public static uint CSharp_PlayMusicArgs_masterHandle_get(HandleRef a0) { return default; }
-public static void CSharp_PlayMusicArgs_masterHandle_set(HandleRef a0, uint a1) { }
 public static int CSharp_PlayMusicArgs_syncOption_get(HandleRef a0) { return default; }
-public static void CSharp_PlayMusicArgs_syncOption_set(HandleRef a0, int a1) { }
 public static int CSharp_PlayMusicArgs_timelineMapping_get(HandleRef a0) { return default; }
-public static void CSharp_PlayMusicArgs_timelineMapping_set(HandleRef a0, int a1) { }
 public static int CSharp_PlayMusicArgs_unmutePoint_get(HandleRef a0) { return default; }
-public static void CSharp_PlayMusicArgs_unmutePoint_set(HandleRef a0, int a1) { }
-public static void CSharp_Poll() { }
-public static void CSharp_RegisterCallbacks(TextCallback a0, TextCallback a1, TextCallback a2) { }
 public static IntPtr CSharp_RegisterFmodAudioStream(string a0) { return default; }
 public static void CSharp_Reset() { }
 public static IntPtr CSharp_ResourceLoader_GetResource(HandleRef a0) { return default; }
@@ -995,7 +898,6 @@ public static int CSharp_SongPos_GetBeat(HandleRef a0) { return default; }
 public static float CSharp_SongPos_GetElapsedBeats(HandleRef a0) { return default; }
 public static float CSharp_SongPos_GetElapsedBeatsRounded(HandleRef a0) { return default; }
 public static float CSharp_SongPos_GetElapsedSeconds(HandleRef a0) { return default; }
-public static int CSharp_SongPos_GetElapsedTicks(HandleRef a0) { return default; }
 public static string CSharp_SongPos_GetMBTString(HandleRef a0) { return default; }
 public static int CSharp_SongPos_GetMeasure(HandleRef a0) { return default; }
 public static int CSharp_SongPos_GetPhrase(HandleRef a0) { return default; }
@@ -1101,7 +1003,6 @@ public static bool CSharp_Sound_GetMute(uint a0) { return default; }
 public static float CSharp_Sound_GetTimelineMs(uint a0) { return default; }
 public static int CSharp_Sound_GetTransportState(uint a0) { return default; }
 public static float CSharp_Sound_GetVolume(uint a0) { return default; }
-public static bool CSharp_Sound_IsValid(uint a0) { return default; }
 public static bool CSharp_Sound_Kill(uint a0) { return default; }
 public static bool CSharp_Sound_Pause(uint a0) { return default; }
 public static void CSharp_Sound_SeekToMs(uint a0, float a1) { }
@@ -1109,13 +1010,10 @@ public static void CSharp_Sound_SetGain__SWIG_0(uint a0, float a1, float a2, int
 public static void CSharp_Sound_SetGain__SWIG_1(uint a0, float a1, float a2) { }
 public static void CSharp_Sound_SetGain__SWIG_2(uint a0, float a1) { }
 public static void CSharp_Sound_SetMute(uint a0, bool a1) { }
-public static void CSharp_Sound_SetParameter(uint a0, string a1, float a2) { }
 public static void CSharp_Sound_SetVolume__SWIG_0(uint a0, float a1, float a2, int a3) { }
 public static void CSharp_Sound_SetVolume__SWIG_1(uint a0, float a1, float a2) { }
 public static void CSharp_Sound_SetVolume__SWIG_2(uint a0, float a1) { }
-public static bool CSharp_Sound_Stop(uint a0) { return default; }
 public static uint CSharp_Sound_kInvalidSoundHandle_get() { return default; }
-public static void CSharp_Terminate() { }
 public static IntPtr CSharp_TimeAtNextSubDivUpcast(IntPtr a0) { return a0; }
 public static IntPtr CSharp_TimeAtNextSubDiv_Clone(HandleRef a0) { return default; }
 public static int CSharp_TimeAtNextSubDiv_Evaluate__SWIG_0(HandleRef a0, HandleRef a1, out float a2) { a2 = 0; return default; }
@@ -1162,7 +1060,6 @@ public static int CSharp_TimeSignature_GetNum(HandleRef a0) { return default; }
 public static int CSharp_TimeSignature_GetTicksPerBeat(HandleRef a0) { return default; }
 public static string CSharp_Transport_ToSymbol(int a0) { return default; }
 public static bool CSharp_UnloadResource__SWIG_0(string a0) { return default; }
-public static bool CSharp_UnloadResource__SWIG_1(HandleRef a0) { return default; }
 public static void CSharp_UpdateTransform(uint a0, float a1, float a2, float a3, float a4, float a5, float a6, float a7, float a8, float a9) { }
 public static void CSharp_VirtualInstrument_AllNotesOff(HandleRef a0) { }
 public static void CSharp_VirtualInstrument_CallPreProcessCallbacks(HandleRef a0, int a1, float a2, int a3, int a4, bool a5) { }
@@ -1243,10 +1140,8 @@ public static void CSharp_delete_MultiInstrumentGenerator(HandleRef a0) { }
 public static void CSharp_delete_MultiTempoTempoMap(HandleRef a0) { }
 public static void CSharp_delete_Music(HandleRef a0) { }
 public static void CSharp_delete_MusicGenerator(HandleRef a0) { }
-public static void CSharp_delete_MusicHandleLock(HandleRef a0) { }
 public static void CSharp_delete_MusicTimelineGenerator(HandleRef a0) { }
 public static void CSharp_delete_PlayArgs(HandleRef a0) { }
-public static void CSharp_delete_PlayMusicArgs(HandleRef a0) { }
 public static void CSharp_delete_Resource(HandleRef a0) { }
 public static void CSharp_delete_ResourceLoader(HandleRef a0) { }
 public static void CSharp_delete_ResourcePath(HandleRef a0) { }
@@ -1260,7 +1155,6 @@ public static void CSharp_delete_SchedulerEventAction(HandleRef a0) { }
 public static void CSharp_delete_SectionMap(HandleRef a0) { }
 public static void CSharp_delete_SongMapBeatSource(HandleRef a0) { }
 public static void CSharp_delete_SongMaps(HandleRef a0) { }
-public static void CSharp_delete_SongPos(HandleRef a0) { }
 public static void CSharp_delete_SongSection(HandleRef a0) { }
 public static void CSharp_delete_SongSectionHistory(HandleRef a0) { }
 public static void CSharp_delete_SongSectionOffset(HandleRef a0) { }
@@ -1299,9 +1193,7 @@ public static IntPtr CSharp_new_MultiTempoTempoMap__SWIG_0() { return default; }
 public static IntPtr CSharp_new_MultiTempoTempoMap__SWIG_1(HandleRef a0) { return default; }
 public static IntPtr CSharp_new_MusicHandleLock__SWIG_0() { return default; }
 public static IntPtr CSharp_new_MusicHandleLock__SWIG_1(HandleRef a0) { return default; }
-public static IntPtr CSharp_new_MusicHandleLock__SWIG_2(uint a0) { return default; }
 public static IntPtr CSharp_new_PlayArgs() { return default; }
-public static IntPtr CSharp_new_PlayMusicArgs__SWIG_0() { return default; }
 public static IntPtr CSharp_new_PlayMusicArgs__SWIG_1(int a0, uint a1, int a2, int a3) { return default; }
 public static IntPtr CSharp_new_PlayMusicArgs__SWIG_2(int a0, uint a1, int a2) { return default; }
 public static IntPtr CSharp_new_PlayMusicArgs__SWIG_3(int a0, uint a1) { return default; }
@@ -1388,10 +1280,6 @@ public static int CSharp_TempoMap_GetLoopTick__SWIG_0(HandleRef a0, int a1, ref 
 public static int CSharp_TempoMap_GetLoopTick__SWIG_1(HandleRef a0, int a1) { return default; }
 public static float CSharp_TempoMap_GetTimeInLoop(HandleRef a0, float a1) { return default; }
 public static void CSharp_delete_SoundManager(HandleRef a0) { }
-public static IntPtr CSharp_SoundManager_GetTheDefault2DEmitter() { return default; }
-public static IntPtr CSharp_new_MidiPlayCursor() { return default; }
-public static void CSharp_delete_MidiPlayCursor(HandleRef a0) { }
-public static void CSharp_MidiPlayCursor_SetCallbacks(HandleRef a0, MidiMessageCallback a1, MidiTextCallback a2, IntPtr a3) { }
 public static void CSharp_delete_MidiTrack(HandleRef a0) { }
 public static IntPtr CSharp_MidiMusicGeneratorUpcast(IntPtr a0) { return a0; }
 public static void CSharp_delete_MidiMusicGenerator(HandleRef a0) { }
