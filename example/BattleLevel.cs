@@ -76,8 +76,8 @@ public static class BattleLevel
     vc.OnBool("GameIsInPhase2", true, "Phase2");
     vc.OnBool("ThisPlayerWon", true, "Win");
     vc.OnBool("OtherPlayerWon", true, "Lose");
-    vc.Event("Win", 0.5f, "PlayWinVO");
-    vc.Event("Lose", 0.5f, "PlayLoseVO");
+    vc.Event("Win", 0f, "PlayWinVO");
+    vc.Event("Lose", 0f, "PlayLoseVO");
 
     // The display: slipmat and the buttons (help, quit behind a dialog, finish game once the game is over).
     BonusSlipmat slipmat = Rend(Obj("Slipmat", board, 0, 0, -0.1f), Mat("Slipmat")).gameObject.AddComponent<BonusSlipmat>();
