@@ -217,7 +217,7 @@ public static class BattleLevel
     return Host.Prefab(go);
   }
 
-  // What the card's face shows besides its texts (where it lies, the status icons its animator shows), and its name
+  // What the card's face shows besides its texts (where it lies, the status icons and stats its animator shows), and its name
   // for the player's commands: the visual (the object with the collider) and its title are named after the card's
   // title, spaces as '_', the opponent's cards with "Opp_" and a "_2" etc. when the name is taken.
   class CardLabel : MonoBehaviour
@@ -242,8 +242,9 @@ public static class BattleLevel
           n = want + "_" + i;
         name = n;
       }
-      if (GetComponent<CardVisual>().titleText)
-        GetComponent<CardVisual>().titleText.name = name;
+      CardVisual visual = GetComponent<CardVisual>();
+      visual.titleText.name = name;
+      visual.cpText.renderer.enabled = visual.powerText.renderer.enabled = GetComponent<Animator>().GetBool("ShowsStats");
       Slot slot = GameObject.FindGameObjectWithTag("GameController").GetComponent<GameLayout>().SlotContainingCard(card);
       where.text = (slot ? slot.name : card.Owner().HasCardInHand(card) ? "hand" : card.Data().isHero ? "hero" : "") +
         (card.HasStatus(CardStatus.kMuted) ? " MUTED" : "") + (card.HasStatus(CardStatus.kPrepping) ? " PREPPING" : "") +

@@ -32,12 +32,12 @@ public class BattleTests
     {
         Host.Reset();
         UnityEngine.Random.seed = 1;
-        TitleForNow();
+        StartRun.Run();
         GameSetup setup = GlobalManager<GameSetup>.Instance;
         if (cards != null)
             setup.cardDatabaseCSV = new TextAsset(cards);
-        setup.thisPlayerDeck = myDeck.EndsWith(".txt") ? Data(myDeck) : new TextAsset(myDeck);
-        setup.otherPlayerDeck = oppDeck.EndsWith(".txt") ? Data(oppDeck) : new TextAsset(oppDeck);
+        setup.thisPlayerDeck = myDeck.EndsWith(".txt") ? Scene.Data(myDeck) : new TextAsset(myDeck);
+        setup.otherPlayerDeck = oppDeck.EndsWith(".txt") ? Scene.Data(oppDeck) : new TextAsset(oppDeck);
         setup.scriptedDemo = demo;
         Host.LoadLevel("main");
         GameObject gc = GameObject.FindGameObjectWithTag("GameController");
@@ -46,29 +46,6 @@ public class BattleTests
         sMe = GameObject.FindGameObjectWithTag("ThisPlayer").GetComponent<GamePlayer>();
         sOpp = GameObject.FindGameObjectWithTag("OtherPlayer").GetComponent<GamePlayer>();
         Until(MyTurn);
-    }
-
-    // TEMPORARY until the menu levels land: the title's globals and game setup.
-    static void TitleForNow()
-    {
-        BattleLevel.Register();
-        Host.DataPath = Path.Combine(AppContext.BaseDirectory, "Assets", "StreamingAssets");
-        Host.Build(() =>
-        {
-            var audio = new GameObject("AudioManager");
-            audio.AddComponent<DaldalinAudioMgr>();
-            audio.AddComponent<AudioManager>();
-            new GameObject("GameSetup").AddComponent<GameSetup>().cardDatabaseCSV = Data("cards.csv");
-            new GameObject("SteamManager").AddComponent<SteamManager>();
-            new GameObject("Stats").AddComponent<SteamStatsAndAchievements>();
-            new GameObject("VO").AddComponent<VOManager>();
-        });
-        Host.Wait(0.5f);
-    }
-
-    static TextAsset Data(string file)
-    {
-        return new TextAsset(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "Assets", "Data", file)));
     }
 
     static string Shown(string name) { return Host.Find(name).GetComponent<TextMesh>().text; }
@@ -197,7 +174,7 @@ public class BattleTests
     }
 
     // Job 10: a drop off any slot returns the card, a drag onto an open slot plays it, a target click finishes a
-    // manual ability, END TURN hands the turn over.
+    // manual ability, END TURN hands the turn over; the help toggle, and quit behind its confirmation dialog.
     [Fact]
     public void PlayerInput()
     {
@@ -222,6 +199,18 @@ public class BattleTests
         Assert.True(Host.Click("EndTurn"));
         Until(() => sState.CurrentPlayer() == sOpp);
         Assert.Equal("ENEMY TURN", Shown("EndTurn"));
+
+        string help = Shown("HelpLabel");
+        Assert.True(Host.Click("Help"));
+        Assert.NotEqual(help, Shown("HelpLabel"));
+        Assert.Equal(Shown("HelpLabel") == "HIDE HELP", Host.Find("HelpText").renderer.enabled);
+        Assert.True(Host.Click("QuitGame"));
+        Assert.True(Host.Click("Cancel"));
+        Assert.Equal("main", Application.loadedLevelName);
+        Host.Click("QuitGame");
+        Host.Click("Confirm");
+        Host.Frame();
+        Assert.Equal("menu", Application.loadedLevelName);
     }
 
     // Job 11: on its turn the opponent plays its best move first (the sample before the heroes, the bassline before
