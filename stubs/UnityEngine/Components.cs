@@ -85,7 +85,6 @@ public static class Input {
   public static Vector3 mousePosition { get; internal set; }
   public static bool GetMouseButtonDown(int button) { return button == 0 && Host.mDownFrame == Time.frameCount; }
   public static bool GetMouseButtonUp(int button) { return button == 0 && Host.mUpFrame == Time.frameCount; }
-  public static bool GetMouseButton(int button) { return button == 0 && Host.mHeld; }
 }
 
 public static class Screen {
@@ -164,17 +163,14 @@ public class WWW {
   public WWW(string url) {
     string path = url.StartsWith("file://") ? url.Substring(7) : url;
     if (File.Exists(path)) bytes = File.ReadAllBytes(path);
-    else { bytes = new byte[0]; error = "Couldn't open file " + path; }
+    else bytes = new byte[0];
   }
   public bool isDone { get { return true; } }
   public byte[] bytes { get; private set; }
-  public string text { get { return System.Text.Encoding.UTF8.GetString(bytes); } }
-  public string error { get; private set; }
 }
 
 public struct AnimatorStateInfo {
   public int nameHash;
-  public float normalizedTime;
 }
 
 // the animator's state machine, declared by the start
@@ -238,7 +234,7 @@ public class Animator : Behaviour {
   }
   public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex) {
     Begin();
-    return new AnimatorStateInfo { nameHash = mState == null ? 0 : StringToHash(mState), normalizedTime = mStateTime };
+    return new AnimatorStateInfo { nameHash = mState == null ? 0 : StringToHash(mState) };
   }
 
   void Begin() {

@@ -61,7 +61,6 @@ public class Behaviour : Component {
 public class MonoBehaviour : Behaviour {
   internal bool mAwoken, mStarted;
   public Coroutine StartCoroutine(IEnumerator routine) { return Host.StartCoroutine(this, routine); }
-  public void StopAllCoroutines() { Host.StopCoroutines(this); }
 }
 
 public sealed class GameObject : Object {
@@ -138,8 +137,6 @@ public class Transform : Component, IEnumerable {
 
   public Vector3 TransformPoint(Vector3 p) { return position + rotation * p; }
   public Vector3 TransformPoint(float x, float y, float z) { return TransformPoint(new Vector3(x, y, z)); }
-  public int childCount { get { return mChildren.Count; } }
-  public Transform GetChild(int index) { return mChildren[index]; }
   public IEnumerator GetEnumerator() { return mChildren.ToArray().GetEnumerator(); }
 }
 

@@ -15,7 +15,7 @@ public static class Host {
   public static float FrameTime = 1f / 30f;
   public static string DataPath = Path.Combine(AppContext.BaseDirectory, "StreamingAssets");
 
-  internal static bool mQuit, mHeld;
+  internal static bool mQuit;
   internal static string mLevel;
   internal static int mDownFrame = -1, mUpFrame = -1;
   internal static readonly List<string> mGuiDrawn = new List<string>(), mGuiClicks = new List<string>();
@@ -69,12 +69,11 @@ public static class Host {
     Time.timeSinceLevelLoad += FrameTime;
     if (sPress) {
       sPress = false;
-      mHeld = true;
       mDownFrame = Time.frameCount;
       RaycastHit hit;
       if (Physics.Raycast(Camera.main.ScreenPointToRay(Input.mousePosition), out hit)) SendMessage(hit.collider.gameObject, "OnMouseDown");
     }
-    if (sRelease) { sRelease = false; mHeld = false; mUpFrame = Time.frameCount; }
+    if (sRelease) { sRelease = false; mUpFrame = Time.frameCount; }
     foreach (var mb in Scripts()) {
       if (mb.mAwoken && !mb.mStarted && mb.enabled && Active(mb.gameObject)) { mb.mStarted = true; Send(mb, "Start"); }
     }
@@ -134,7 +133,7 @@ public static class Host {
     sCoroutines.Clear();
     sToDestroy.Clear();
     sPendingLevel = null;
-    mQuit = mHeld = sPress = sRelease = false;
+    mQuit = sPress = sRelease = false;
     mLevel = null;
     mDownFrame = mUpFrame = -1;
     Input.mousePosition = Vector3.zero;

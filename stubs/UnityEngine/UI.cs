@@ -10,8 +10,6 @@ public delegate void UnityAction();
 public class UnityEvent {
   internal List<UnityAction> mListeners = new List<UnityAction>();
   public void AddListener(UnityAction call) { mListeners.Add(call); }
-  public void RemoveListener(UnityAction call) { mListeners.Remove(call); }
-  public void RemoveAllListeners() { mListeners.Clear(); }
   public void Invoke() { foreach (var call in mListeners.ToArray()) call(); }
 }
 
