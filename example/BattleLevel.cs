@@ -60,9 +60,9 @@ public static class BattleLevel
     Rend(popup, null);
     PlayerPopup pp = popup.AddComponent<PlayerPopup>();
     pp.popupText = Text("PopupText", popup, 0, 0, "");
-    pp.electronicPopup = Mat("PopupElectronic");
-    pp.hiphopPopup = Mat("PopupHipHop");
-    pp.rockPopup = Mat("PopupRock");
+    pp.electronicPopup = Scene.Mat("PopupElectronic");
+    pp.hiphopPopup = Scene.Mat("PopupHipHop");
+    pp.rockPopup = Scene.Mat("PopupRock");
 
     GameObject venue = Obj("Venue", null, 0, 0);
     venue.tag = "VenueAnimator";
@@ -80,8 +80,8 @@ public static class BattleLevel
     vc.Event("Lose", 0f, "PlayLoseVO");
 
     // The display: slipmat and the buttons (help, quit behind a dialog, finish game once the game is over).
-    BonusSlipmat slipmat = Rend(Obj("Slipmat", board, 0, 0, -0.1f), Mat("Slipmat")).gameObject.AddComponent<BonusSlipmat>();
-    slipmat.bonusSlipmat = Mat("BonusSlipmat");
+    BonusSlipmat slipmat = Rend(Obj("Slipmat", board, 0, 0, -0.1f), Scene.Mat("Slipmat")).gameObject.AddComponent<BonusSlipmat>();
+    slipmat.bonusSlipmat = Scene.Mat("BonusSlipmat");
 
     GameObject helpText = Text("HelpText", board, 0f, -5.5f,
       "Drag a card from your hand onto a lit slot, then next turn from its prep slot into the mix. " +
@@ -111,9 +111,9 @@ public static class BattleLevel
     Anim(star, "Base");
     p.scoreStar = star.GetComponent<Animator>();
     p.portraitMesh = Rend(Obj("Portrait" + who, go, -5.2f, 3.6f * side), null);
-    p.onMatElec = Mat("PortraitElectronicOn"); p.offMatElec = Mat("PortraitElectronicOff");
-    p.onMatHipHop = Mat("PortraitHipHopOn"); p.offMatHipHop = Mat("PortraitHipHopOff");
-    p.onMatRock = Mat("PortraitRockOn"); p.offMatRock = Mat("PortraitRockOff");
+    p.onMatElec = Scene.Mat("PortraitElectronicOn"); p.offMatElec = Scene.Mat("PortraitElectronicOff");
+    p.onMatHipHop = Scene.Mat("PortraitHipHopOn"); p.offMatHipHop = Scene.Mat("PortraitHipHopOff");
+    p.onMatRock = Scene.Mat("PortraitRockOn"); p.offMatRock = Scene.Mat("PortraitRockOff");
     p.portraitOnFx = Obj("PortraitFx" + who, go, -5.2f, 3.6f * side);
     GameObject fx = Obj("ScoreFx", null, 0, 0);
     fx.AddComponent<TransformChaser>().minPosUnitsPerSecond = 4f;
@@ -121,7 +121,7 @@ public static class BattleLevel
 
     APPips pips = Obj("Pips" + who, go, -5.2f, 2.4f * side).AddComponent<APPips>();
     pips.forThisPlayer = side < 0;
-    pips.emptyMat = Mat("PipEmpty"); pips.offMat = Mat("PipUsed"); pips.onMat = Mat("PipOn");
+    pips.emptyMat = Scene.Mat("PipEmpty"); pips.offMat = Scene.Mat("PipUsed"); pips.onMat = Scene.Mat("PipOn");
     pips.label = Text("Resources" + who, pips.gameObject, -5.2f, 2.4f * side, "");
     pips.pips = new GameObject[10];
     for (int i = 0; i < 10; i++)
@@ -130,7 +130,7 @@ public static class BattleLevel
     PlayerMaterialSwitcher banner = Rend(Obj("Banner" + who, go, -5.2f, 4.2f * side), null).gameObject
       .AddComponent<PlayerMaterialSwitcher>();
     banner.thisPlayer = side < 0;
-    banner.hiphopMat = Mat("BannerHipHop"); banner.electronicMat = Mat("BannerElectronic"); banner.rockMat = Mat("BannerRock");
+    banner.hiphopMat = Scene.Mat("BannerHipHop"); banner.electronicMat = Scene.Mat("BannerElectronic"); banner.rockMat = Scene.Mat("BannerRock");
     return p;
   }
 
@@ -139,8 +139,8 @@ public static class BattleLevel
     GameObject go = Obj(name, board, x, z);
     Slot s = go.AddComponent<Slot>();
     s.slotBody = Rend(Obj(name + "Body", go, x, z, -0.01f), null).gameObject;
-    s.rhythmDrumMat = Mat("SlotDrum"); s.rhythmBassMat = Mat("SlotBass");
-    s.riffMat = Mat("SlotSample"); s.offMat = Mat("SlotOff");
+    s.rhythmDrumMat = Scene.Mat("SlotDrum"); s.rhythmBassMat = Scene.Mat("SlotBass");
+    s.riffMat = Scene.Mat("SlotSample"); s.offMat = Scene.Mat("SlotOff");
     s.doesCardOffsets = offsets;
     AnimatorController c = Anim(go, "Closed", "Open");
     c.OnBool("IsOpen", true, "Open");
@@ -195,7 +195,7 @@ public static class BattleLevel
     GameObject go = Obj(name, null, 0, 0);
     CardVisual v = go.AddComponent<CardVisual>();
     Box(go, width, depth);
-    v.art = Rend(Obj("art", go, 0, 0), Mat("CardArt")).gameObject;
+    v.art = Rend(Obj("art", go, 0, 0), Scene.Mat("CardArt")).gameObject;
     v.cardBody = Rend(Obj("body", go, 0, 0), null).gameObject;
     v.titleText = Text("name", go, 0, 0.5f, "");
     v.costText = Text("cost", go, -0.4f, 0.5f, "");
@@ -207,9 +207,9 @@ public static class BattleLevel
     v.cpText = Text("cp", go, 0.4f, -0.5f, "");
     v.abilityIndicator = Obj("ability", go, 0.4f, 0.5f);
     v.affectedHighlight = Off(Obj("affected", go, 0, 0));
-    v.riffCardMat = Mat("CardSample"); v.drumCardMat = Mat("CardBeat"); v.bassCardMat = Mat("CardBassline");
-    v.actionCardMat = Mat("CardAction"); v.effectCardMat = Mat("CardEffect");
-    v.statTextMat = Mat("Stat"); v.statTextBetterMat = Mat("StatBetter"); v.statTextWorseMat = Mat("StatWorse");
+    v.riffCardMat = Scene.Mat("CardSample"); v.drumCardMat = Scene.Mat("CardBeat"); v.bassCardMat = Scene.Mat("CardBassline");
+    v.actionCardMat = Scene.Mat("CardAction"); v.effectCardMat = Scene.Mat("CardEffect");
+    v.statTextMat = Scene.Mat("Stat"); v.statTextBetterMat = Scene.Mat("StatBetter"); v.statTextWorseMat = Scene.Mat("StatWorse");
     go.AddComponent<CardLabel>().where = Text("where", go, 0, -0.3f, "");
     AnimatorController c = Anim(go, "Base Layer.Idle", "Base Layer.Dying", "Base Layer.Dead");
     c.OnTrigger("Die", "Base Layer.Dying");
@@ -254,9 +254,7 @@ public static class BattleLevel
 
   static GameObject Obj(string name, GameObject parent, float x, float z, float y = 0f)
   {
-    GameObject go = new GameObject(name);
-    if (parent)
-      go.transform.parent = parent.transform;
+    GameObject go = Scene.Obj(name, parent);
     go.transform.position = new Vector3(x, y, z);
     return go;
   }
@@ -279,7 +277,7 @@ public static class BattleLevel
   static MeshRenderer Rend(GameObject go, Material mat)
   {
     MeshRenderer r = go.AddComponent<MeshRenderer>();
-    r.material = mat != null ? mat : Mat(go.name);
+    r.material = mat != null ? mat : Scene.Mat(go.name);
     return r;
   }
 
@@ -297,10 +295,5 @@ public static class BattleLevel
     foreach (string s in states)
       a.controller.State(s);
     return a.controller;
-  }
-
-  static Material Mat(string name)
-  {
-    return new Material(name);
   }
 }
