@@ -153,9 +153,9 @@ public static class BattleLevel
   {
     GameLayout.MixSlot m = new GameLayout.MixSlot();
     m.slot = MakeSlot(board, name, x, 0f, true);
-    m.fxSmall = Off(Obj(name + "FxSmall", m.slot.gameObject, x, 0f, 0.5f));
-    m.fxMedium = Off(Obj(name + "FxMedium", m.slot.gameObject, x, 0f, 0.5f));
-    m.fxLarge = Off(Obj(name + "FxLarge", m.slot.gameObject, x, 0f, 0.5f));
+    m.fxSmall = Off(Rend(Obj(name + "FxSmall", m.slot.gameObject, x, 0f, 0.5f), null).gameObject);
+    m.fxMedium = Off(Rend(Obj(name + "FxMedium", m.slot.gameObject, x, 0f, 0.5f), null).gameObject);
+    m.fxLarge = Off(Rend(Obj(name + "FxLarge", m.slot.gameObject, x, 0f, 0.5f), null).gameObject);
     m.thisPlayerLight = Off(Obj(name + "LightThis", m.slot.gameObject, x, -0.8f));
     m.otherPlayerLight = Off(Obj(name + "LightOther", m.slot.gameObject, x, 0.8f));
     return m;

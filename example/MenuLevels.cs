@@ -71,19 +71,17 @@ public static class MenuLevels
 
   static void Menu()
   {
-    var menu = Add<MainMenu>("MainMenu");
+    var menu = Add<MainMenu>("MainMenu"); // the portraits show their scene sprites until the menu sets others
     menu.playButton = Button("Play", menu.GotoCharacterSelect);
-    Button("Tutorial", menu.GotoTutorial);
-    Button("Options", menu.GotoOptions);
-    Button("Quit", menu.Quit);
+    var buttons = new[] { menu.playButton, Button("Tutorial", menu.GotoTutorial), Button("Options", menu.GotoOptions), Button("Quit", menu.Quit) };
     menu.faintImage = Add<Image>("Faint Shadow");
     menu.faintLockedSprite = Sprite("faint_locked");
-    menu.faintUnlockedSprite = Sprite("faint_unlocked");
+    menu.faintUnlockedSprite = menu.faintImage.sprite = Sprite("faint_unlocked");
     menu.hereticImage = Add<Image>("Heretic");
-    menu.hereticLockedSprite = Sprite("heretic_locked");
+    menu.hereticLockedSprite = menu.hereticImage.sprite = Sprite("heretic_locked");
     menu.hereticUnlockedSprite = Sprite("heretic_unlocked");
     menu.fullboreImage = Add<Image>("Fullbore");
-    menu.fullboreLockedSprite = Sprite("fullbore_locked");
+    menu.fullboreLockedSprite = menu.fullboreImage.sprite = Sprite("fullbore_locked");
     menu.fullboreUnlockedSprite = Sprite("fullbore_unlocked");
 
     var progress = Add<ProgressDisplay>("ProgressDisplay");
@@ -94,7 +92,9 @@ public static class MenuLevels
     slipmat.AddComponent<MeshRenderer>().material = Mat("slipmat");
     slipmat.AddComponent<BonusSlipmat>().bonusSlipmat = Mat("bonus_slipmat");
 
-    Add<AudioEventTrigger>("MenuMusic").autoTriggers = new List<string> { "menuLoop" };
+    var sounds = Add<AudioEventTrigger>("MenuMusic");
+    sounds.autoTriggers = new List<string> { "menuLoop" };
+    foreach (var b in buttons) b.onClick.AddListener(() => sounds.TriggerEvent("shellSelectSmall"));
   }
 
   static void CharacterSelectLevel()

@@ -11,6 +11,7 @@ public static class Program
   public static void Main()
   {
     Run(Console.In);
+    Host.Quit();
   }
 
   // Registers the levels, loads the title and runs the player's commands.

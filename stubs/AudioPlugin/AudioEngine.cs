@@ -128,12 +128,13 @@ partial class DaldalinAudioPluginPINVOKE {
     return true;
   }
 
+  // stops the emitter's sounds without a line for each
   public static void CSharp_AudioEmitterCom_StopAllSounds(HandleRef a0) {
-    List<uint> handles = new List<uint>();
     lock (sLock) {
-      foreach (Snd s in sSounds.Values) if (s.emitter == a0.Handle) handles.Add(s.handle);
+      foreach (Snd s in new List<Snd>(sSounds.Values)) {
+        if (s.emitter == a0.Handle) { sSounds.Remove(s.handle); sObjects.Remove(s.ptr); }
+      }
     }
-    foreach (uint h in handles) CSharp_Sound_Stop(h);
   }
 
   public static void CSharp_Sound_SetParameter(uint a0, string a1, float a2) {
@@ -207,6 +208,7 @@ partial class DaldalinAudioPluginPINVOKE {
       }
       int bar = 4 * kTicksPerBeat;
       c.length = Math.Max(bar, (c.length + bar - 1) / bar * bar);
+      foreach (Msg m in c.msgs) m.tick %= c.length; // what ends the loop comes at the start of the next
     }
     return New(c);
   }

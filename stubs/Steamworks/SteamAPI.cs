@@ -55,6 +55,7 @@ public static class SteamAPI {
 		sPending.Clear();
 		SteamClient.sWarningHook = null;
 		if (sShutdown != null) sShutdown();
+		UnityEngine.Debug.Log("Steam: shut down");
 	}
 
 	// Delivers the results queued since the last call; results queued while delivering wait for the next call.

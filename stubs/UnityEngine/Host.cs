@@ -123,6 +123,11 @@ public static class Host {
 
   public static bool QuitRequested { get { return mQuit; } }
 
+  // the application quits: as in Unity, every live object is destroyed, so each OnDestroy runs
+  public static void Quit() {
+    foreach (var go in Live()) if (go.transform.parent == null) DestroyNow(go);
+  }
+
   public static void Reset() {
     sBuilding = 0;
     sBuilt = null;
@@ -185,7 +190,7 @@ public static class Host {
     return true;
   }
 
-  // the visible texts, UI buttons and last OnGUI's buttons, one line each
+  // the visible texts, images' sprites, materials, UI buttons and last OnGUI's buttons, one line each
   public static string Screen() {
     var sb = new StringBuilder();
     foreach (var go in Live()) if (go.transform.parent == null) Describe(go, sb);
@@ -197,14 +202,19 @@ public static class Host {
 
   static void Describe(GameObject go, StringBuilder sb) {
     if (!Active(go)) return;
+    bool shown = false;
     foreach (var c in go.mComponents) {
       string text = null;
       if (c is Text) text = ((Text)c).text;
+      else if (c is Image) { var image = (Image)c; var sprite = image.overrideSprite ?? image.sprite; if (sprite != null) text = sprite.name; }
       else if (c is TextMesh) { var r = go.renderer; if (r == null || r.enabled) text = ((TextMesh)c).text; }
       else if (c is GUIText && ((GUIText)c).enabled) text = ((GUIText)c).text;
       else if (c is Button) sb.AppendLine("[" + go.name + (((Button)c).interactable ? "" : " (disabled)") + "]");
+      shown |= text != null;
       if (!string.IsNullOrEmpty(text)) sb.AppendLine(go.name + ": " + text.Replace("\n", " / "));
     }
+    var rend = go.renderer;
+    if (!shown && rend != null && rend.enabled && rend.material != null) sb.AppendLine(go.name + ": " + rend.material.name);
     foreach (Transform child in go.transform) Describe(child.gameObject, sb);
   }
 

@@ -342,17 +342,21 @@ public class BattleTests
         Assert.Equal(new[] { S("Mix2") }, sLayout.ValidSlotsForCard(loop));
     }
 
-    // An effect played onto a card joins it: its text is added to the card's, its ability fires on its trigger.
+    // An effect played onto a card joins it: its text is added to the card's, its ability fires on its trigger; the
+    // effect's preview under the pointer goes with it.
     [Fact]
     public void EffectAddedToACard()
     {
-        Battle(TestCards("effect", "score|player:owner||adjust_cp:2"), kDeck, kDeck);
-        Card loop = Give(sMe, 3), effect = Give(sMe, 9);
-        Move(sMe, loop, "PrepThis1", "Mix1");
-        Move(sMe, effect, "Mix1");
-        Assert.Equal("gone", Stats(effect));
+        Battle(TestCards("effect", "score|player:owner||adjust_cp:2"), "1\n2\n3\n9\n3\n3\n3\n", kDeck);
+        Card loop = sMe.CardsInHand()[0], effect = sMe.CardsInHand()[1];
+        Assert.True(Host.Drag("LOOP", "PrepThis1"));
+        Until(MyTurn);
+        Assert.True(Host.Drag("TEST", "PrepThis1"));
+        Until(() => !effect);
         Host.Wait(0.2f);
+        Assert.DoesNotContain("name: TEST", Host.Screen());
         Assert.Contains("bar. +EFFECT: / Test card", Host.Screen());
+        Move(sMe, loop, "Mix1");
         Host.Click("EndTurn");
         Until(() => sState.CurrentPlayer() == sOpp);
         Assert.Equal(5, sMe.CrowdPoints);

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.IO;
-using NAudio.Midi;
 using UnityEngine;
 using Xunit;
 
@@ -29,27 +28,11 @@ public class GameAudioTests
         return mix;
     }
 
-    // One bar of card music: note 0 on the first beat, note 2 on the third.
-    static void WriteCardMusic(string path)
-    {
-        Directory.CreateDirectory(Path.GetDirectoryName(path));
-        var events = new MidiEventCollection(0, 96);
-        events.AddEvent(new NoteOnEvent(0, 1, 0, 100, 96), 0);
-        events.AddEvent(new NoteEvent(96, 1, MidiCommandCode.NoteOff, 0, 0), 0);
-        events.AddEvent(new NoteOnEvent(192, 1, 2, 100, 96), 0);
-        events.AddEvent(new NoteEvent(288, 1, MidiCommandCode.NoteOff, 2, 0), 0);
-        events.AddEvent(new MetaEvent(MetaEventType.EndTrack, 0, 384), 0);
-        events.PrepareForExport();
-        NAudio.Midi.MidiFile.Export(path, events);
-    }
-
     [Fact]
     public void MasterTimelineCardLoopsMidiEffectsAndCrowd()
     {
         Host.Reset();
-        string data = Path.Combine(Path.GetTempPath(), "game-audio-tests");
-        Host.DataPath = data;
-        WriteCardMusic(Path.Combine(data, "card_audio/beat/beat.midisong"));
+        Host.DataPath = Path.Combine(System.AppContext.BaseDirectory, "Assets", "StreamingAssets"); // the shipped card music
         var log = new List<string>();
         System.Action<LogType, string> logged = (type, text) => log.Add(text);
         Debug.Logged += logged;
@@ -66,7 +49,7 @@ public class GameAudioTests
                 manager.AddComponent<AudioManager>();
                 manager.AddComponent<DaldalinAudioMgr>();
                 new GameObject("GameSetup").AddComponent<GameSetup>().cardDatabaseCSV =
-                    new TextAsset("CID,Name,Type,Audio\n7,Beat,riff,beat\n");
+                    new TextAsset("CID,Name,Type,Audio\n7,Beat,riff,hiphop_boom_bap\n");
                 var playerObject = new GameObject("Player");
                 playerObject.tag = "ThisPlayer";
                 player = playerObject.AddComponent<GamePlayer>();
@@ -107,9 +90,9 @@ public class GameAudioTests
             // Two copies in the mix play the card's loop once.
             layout.AssignCardToSlot(cards[0], layout.mainSlots[0].slot);
             layout.AssignCardToSlot(cards[1], layout.mainSlots[1].slot);
-            Assert.Single(log.FindAll(line => line.Contains("play music beat.midisong")));
+            Assert.Single(log.FindAll(line => line.Contains("play music hiphop_boom_bap.midisong")));
 
-            // The loop's notes 0 and 2 switch the small and large effects of the card's slots on and off.
+            // The loop's cue notes 0, 1 and 2 switch the small, medium and large effects of the card's slots on and off.
             GameLayout.MixSlot mix = layout.mainSlots[0];
             var seenOn = new bool[3];
             var seenOffAfterOn = new bool[3];
@@ -123,8 +106,8 @@ public class GameAudioTests
                     seenOn[i] |= fx[i].activeSelf;
                 }
             }
-            Assert.Equal(new[] { true, false, true }, seenOn);
-            Assert.Equal(new[] { true, false, true }, seenOffAfterOn);
+            Assert.Equal(new[] { true, true, true }, seenOn);
+            Assert.Equal(new[] { true, true, true }, seenOffAfterOn);
 
             // The crowd waited, then cheered for the mix.
             Assert.Contains(log, line => line.Contains("play sound event:/Crowd/crowd_loop_main"));
@@ -132,9 +115,9 @@ public class GameAudioTests
 
             // Removing the last copy stops the loop, and the crowd gets annoyed at the empty mix.
             layout.RemoveCard(cards[0]);
-            Assert.DoesNotContain(log, line => line.Contains("stop music beat.midisong"));
+            Assert.DoesNotContain(log, line => line.Contains("stop music hiphop_boom_bap.midisong"));
             layout.RemoveCard(cards[1]);
-            Assert.Contains(log, line => line.Contains("stop music beat.midisong"));
+            Assert.Contains(log, line => line.Contains("stop music hiphop_boom_bap.midisong"));
             Host.Frame();
             Assert.Contains(log, line => line.Contains("play sound event:/Crowd/silence_cheer_chant"));
         }

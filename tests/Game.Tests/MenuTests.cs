@@ -17,6 +17,10 @@ public class MenuTests {
     Assert.Contains("GA user id: " + Convert.ToHexString(SHA1.HashData(Encoding.UTF8.GetBytes(id))), log);
     Assert.Contains("[Start]", log);
     Assert.NotNull(Host.Find("MainMenu"));
+
+    log = StartRun.Main("click Start", "click Quit"); // quitting shuts Steam and the audio plugin down
+    Assert.Contains("Audio: terminated", log);
+    Assert.Contains("Steam: shut down", log);
   }
 
   [Fact] // job 1
@@ -65,10 +69,14 @@ public class MenuTests {
   [Fact] // job 4
   public void CharacterSelectUnlocksByWinsAndStartsTheIntroOrTheGame() {
     StartRun.Progress(1, hipHopWins: 3);
-    string log = StartRun.Run("click Start", "click Play", "show", "click Heretic", "click Start");
+    string log = StartRun.Run("click Start", "click Play", "show", "click Heretic", "click Back", "click Play", "show", "click Start");
     Assert.Contains("[Heretic]", log);
     Assert.Contains("[Fullbore (disabled)]", log);
     Assert.Contains("Heretic Pips Label: 3/3", log);
+    string back = log.Substring(log.LastIndexOf("> show")); // the kept selection's highlight and bio
+    Assert.Contains("Heretic Highlight", back);
+    Assert.Contains("Heretic Bio", back);
+    Assert.DoesNotContain("Faint Shadow Bio", back);
     Assert.NotNull(Host.Find("Heretic Page 1")); // a first game with Heretic: its intro
 
     StartRun.Progress(1, hipHopWins: 2);

@@ -7,11 +7,28 @@ static class StartRun
 {
   public static string Run(params string[] commands)
   {
+    return Capture(() => Program.Run(new StringReader(string.Join("\n", commands))));
+  }
+
+  // The whole start, to the application's quit, with these commands as its input.
+  public static string Main(params string[] commands)
+  {
+    TextReader input = Console.In;
+    Console.SetIn(new StringReader(string.Join("\n", commands)));
+    try {
+      return Capture(Program.Main);
+    } finally {
+      Console.SetIn(input);
+    }
+  }
+
+  static string Capture(Action run)
+  {
     var output = new StringWriter();
     TextWriter console = Console.Out;
     Console.SetOut(output);
     try {
-      Program.Run(new StringReader(string.Join("\n", commands)));
+      run();
     } finally {
       Console.SetOut(console);
     }

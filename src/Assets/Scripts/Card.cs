@@ -302,6 +302,7 @@ public class Card : MonoBehaviour
     private void OnDestroy()
     {
         sAllCards.Remove( this );
+        EndVisualPreview();
     }
 
     public void SetFromCardID( int cardID )

@@ -82,6 +82,7 @@ public class CharacterSelect : MonoBehaviour {
 		}
 
 		UpdateHighlightState();
+		UpdateBioState();
 	}
 	
 	public void SelectHipHopCharacter() {
