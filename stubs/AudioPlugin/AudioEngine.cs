@@ -116,25 +116,31 @@ partial class DaldalinAudioPluginPINVOKE {
 
   public static bool CSharp_Sound_IsValid(uint a0) { return Find(a0) != null; }
 
-  public static bool CSharp_Sound_Stop(uint a0) {
-    Snd s;
+  // ends a sound without a line in the log; null when it isn't playing
+  static Snd Remove(uint h) {
     lock (sLock) {
-      s = Find(a0);
-      if (s == null) return false;
-      sSounds.Remove(a0);
+      Snd s = Find(h);
+      if (s == null) return null;
+      sSounds.Remove(h);
       sObjects.Remove(s.ptr);
+      return s;
     }
+  }
+
+  public static bool CSharp_Sound_Stop(uint a0) {
+    Snd s = Remove(a0);
+    if (s == null) return false;
     Print("Audio: stop " + (s.music ? "music " : "sound ") + s.name + " (#" + a0 + ")");
     return true;
   }
 
   // stops the emitter's sounds without a line for each
   public static void CSharp_AudioEmitterCom_StopAllSounds(HandleRef a0) {
+    List<uint> handles = new List<uint>();
     lock (sLock) {
-      foreach (Snd s in new List<Snd>(sSounds.Values)) {
-        if (s.emitter == a0.Handle) { sSounds.Remove(s.handle); sObjects.Remove(s.ptr); }
-      }
+      foreach (Snd s in sSounds.Values) if (s.emitter == a0.Handle) handles.Add(s.handle);
     }
+    foreach (uint h in handles) Remove(h);
   }
 
   public static void CSharp_Sound_SetParameter(uint a0, string a1, float a2) {
