@@ -120,6 +120,22 @@ public class GameAudioTests
             Assert.Contains(log, line => line.Contains("stop music hiphop_boom_bap.midisong"));
             Host.Frame();
             Assert.Contains(log, line => line.Contains("play sound event:/Crowd/silence_cheer_chant"));
+
+            // A loop that enters the mix while it is previewed still lights its slot's effects after the preview.
+            foreach (GameObject effect in fx)
+            {
+                effect.SetActive(false);
+            }
+            audio.StartPreviewing(7);
+            layout.AssignCardToSlot(cards[0], mix.slot);
+            audio.StopPreviewing();
+            bool lit = false;
+            for (float t = 0; t < 2.5f; t += Host.FrameTime)
+            {
+                Host.Frame();
+                lit |= mix.fxSmall.activeSelf || mix.fxMedium.activeSelf || mix.fxLarge.activeSelf;
+            }
+            Assert.True(lit);
         }
         finally
         {

@@ -42,4 +42,18 @@ public class TransformChaserTests {
     Assert.True(arrivedRot == targetRot);
     Assert.True(fx == null);
   }
+
+  [Fact]
+  public void ChaserSetOntoWhereItStandsStillRaisesArrival() {
+    Host.Reset();
+    TransformChaser chaser = null;
+    Host.Build(() => chaser = new GameObject("CardScoreFx").AddComponent<TransformChaser>());
+    chaser.transform.position = new Vector3(2, 1, 2);
+    int arrivals = 0;
+    chaser.SetTarget(new Vector3(2, 1, 2.005f), chaser.transform.rotation);
+    chaser.Arrival += () => arrivals++;
+
+    Host.Wait(1f);
+    Assert.Equal(1, arrivals);
+  }
 }

@@ -15,13 +15,14 @@ public class TransformChaser : MonoBehaviour {
 
   Vector3 mTargetPos;
   Quaternion mTargetRot;
+  bool mArrivalPending;
 
   // Update is called once per frame
   void Update () {
     bool posReached = transform.position == mTargetPos;
     bool rotReached = transform.rotation == mTargetRot;
 
-    bool sendArrival = false;
+    bool sendArrival = mArrivalPending && posReached && rotReached;
 
     if (!posReached) {
       // multiply speed by framerate so that chase scale is in units per second
@@ -63,6 +64,9 @@ public class TransformChaser : MonoBehaviour {
       }
     }
 
+    if (sendArrival) {
+      mArrivalPending = false;
+    }
     if (sendArrival && Arrival != null) {
       Arrival();
     }
@@ -71,6 +75,7 @@ public class TransformChaser : MonoBehaviour {
   public void SetTarget(Vector3 pos, Quaternion rot) {
     mTargetPos = pos;
     mTargetRot = rot;
+    mArrivalPending = true;
 
     // optimization: don't bother chasing to a target that's really close right now
     if (IsPosClose(pos, transform.position, positionTolerance)) {

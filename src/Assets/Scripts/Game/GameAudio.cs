@@ -458,7 +458,7 @@ public class GameAudio : MonoBehaviour
 
 		// Update the midi handler if it's the first of this type being added.
 		CardMixData data = mMixData[cardAudio];
-		if (data.count == 1 && Daldalin.Audio.Sound.IsValid(data.handle))
+		if (data.count == (mCurrentPreviewAudio == cardAudio ? 2 : 1) && Daldalin.Audio.Sound.IsValid(data.handle))
 		{
 			CardAudioMidiInterface midiInterface = new CardAudioMidiInterface();
 			midiInterface.Init(data.handle, this);
