@@ -3,9 +3,9 @@ using UnityEngine;
 /**
  * A component that supports clicks (or drags).
  */
-public class ClickReciever : MonoBehaviour
+public class ClickReceiver : MonoBehaviour
 {
-    public ClickReciever()
+    public ClickReceiver()
     {
     }
 
