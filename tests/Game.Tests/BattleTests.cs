@@ -7,7 +7,7 @@ using Steamworks;
 using UnityEngine;
 using Xunit;
 
-// The battle (`main`): jobs 9-12 played through the level as the start builds it, then the rules they rest on.
+// The battle (`main`) played through the level as the start builds it, then the rules they rest on.
 public class BattleTests
 {
     // A small card set for plain numbers: heroes 1-2, Loop 3 (2 power, 3 CP), Horns 4 (3 power, 2 CP); card 9 is the
@@ -113,7 +113,7 @@ public class BattleTests
 
     static string Stats(Card card) { return card ? card.CurrentPower() + "/" + card.CurrentCrowdPoints() + " " + Where(card) : "gone"; }
 
-    // Job 9: a whole game, scripted moves on this side (by name, as a player does) and the opponent's AI on the
+    // A whole game, scripted moves on this side (by name, as a player does) and the opponent's AI on the
     // other, to the winner; the win or loss reported, EXIT GAME -> post_game.
     [Fact]
     public void WholeGameToItsEnd()
@@ -173,7 +173,7 @@ public class BattleTests
         return default(KeyValuePair<Card, Slot>);
     }
 
-    // Job 10: a drop off any slot returns the card, a drag onto an open slot plays it, a target click finishes a
+    // A drop off any slot returns the card, a drag onto an open slot plays it, a target click finishes a
     // manual ability, END TURN hands the turn over; the help toggle, and quit behind its confirmation dialog.
     [Fact]
     public void PlayerInput()
@@ -213,7 +213,7 @@ public class BattleTests
         Assert.Equal("menu", Application.loadedLevelName);
     }
 
-    // Job 11: on its turn the opponent plays its best move first (the sample before the heroes, the bassline before
+    // On its turn the opponent plays its best move first (the sample before the heroes, the bassline before
     // the beat on a tie), as long as it has moves, then ends its turn.
     [Fact]
     public void OpponentPlaysItsBestMovesAndEndsItsTurn()
@@ -228,7 +228,7 @@ public class BattleTests
         Assert.Equal(0, sOpp.RemainingResourcesThisTurn());
     }
 
-    // Job 12: resource pips, score text, deck count, the score burst, wrapped card text and cards chasing their slots.
+    // Resource pips, score text, deck count, the score burst, wrapped card text and cards chasing their slots.
     [Fact]
     public void DisplayFollowsTheGame()
     {

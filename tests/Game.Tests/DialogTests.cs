@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// Job 8: one- and two-button dialogs run their actions and dismiss.
+// One- and two-button dialogs run their actions and dismiss.
 public class DialogTests {
   static GameObject Child(GameObject parent, string name) {
     var go = new GameObject(name);

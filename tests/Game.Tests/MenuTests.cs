@@ -5,11 +5,11 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// The menu levels run from the start (jobs 1-7, 14, 16, 17).
+// The menu levels run from the start.
 public class MenuTests {
   static T Find<T>(string name) where T : Component { return Host.Find(name).GetComponent<T>(); }
 
-  [Fact] // job 1
+  [Fact]
   public void TitleEnablesStartOnceSteamStatsAreReadyAndGoesToTheMenu() {
     Host.Reset();
     string log = StartRun.Run("show", "click Start");
@@ -23,7 +23,7 @@ public class MenuTests {
     Assert.Contains("Steam: shut down", log);
   }
 
-  [Fact] // job 1
+  [Fact]
   public void TitleShowsTheConnectionDialogWhenSteamFails() {
     Host.Reset();
     Environment.SetEnvironmentVariable("STEAM_OFFLINE", "1");
@@ -36,7 +36,7 @@ public class MenuTests {
     Assert.NotNull(Host.Find("TitleScreen"));
   }
 
-  [Fact] // job 2
+  [Fact]
   public void MainMenuLocksPlayUntilAGameWasStarted() {
     StartRun.Progress(0);
     string log = StartRun.Run("click Start", "click Play", "show");
@@ -52,7 +52,7 @@ public class MenuTests {
     Assert.NotNull(Host.Find("CharacterSelect"));
   }
 
-  [Fact] // job 3
+  [Fact]
   public void ProgressDisplayTellsTheNextUnlockAndShowsTheBonusSlipmat() {
     StartRun.Progress(1, hipHopWins: 1);
     string log = StartRun.Run("click Start", "show");
@@ -66,7 +66,7 @@ public class MenuTests {
     Assert.Equal("bonus_slipmat", Host.Find("Slipmat").renderer.material.name);
   }
 
-  [Fact] // job 4
+  [Fact]
   public void CharacterSelectUnlocksByWinsAndStartsTheIntroOrTheGame() {
     StartRun.Progress(1, hipHopWins: 3);
     string log = StartRun.Run("click Start", "click Play", "show", "click Heretic", "click Back", "click Play", "show", "click Start");
@@ -87,7 +87,7 @@ public class MenuTests {
     Assert.NotEqual("deck_hiphop", GameSetup.Instance.otherPlayerDeck.name);
   }
 
-  [Fact] // job 5
+  [Fact]
   public void IntroPagesThroughToPlay() {
     StartRun.Progress(1);
     string log = StartRun.Run("click Start", "click Play", "click Faint Shadow", "click Start", "show",
@@ -98,7 +98,7 @@ public class MenuTests {
     Assert.Equal(2, SteamStatsAndAchievements.Instance.GetNumAlphaGamesStarted());
   }
 
-  [Fact] // job 6
+  [Fact]
   public void TutorialPagesAndExits() {
     StartRun.Progress(0);
     string log = StartRun.Run("click Start", "click Tutorial", "click Previous", "click Next", "show", "click Back");
@@ -114,7 +114,7 @@ public class MenuTests {
     Assert.NotNull(Host.Find("CharacterSelect"));
   }
 
-  [Fact] // job 7
+  [Fact]
   public void OptionsResetsBehindConfirmationAndStartsTheDemo() {
     StartRun.Progress(1);
     string log = StartRun.Run("click Start", "click Options", "click Reset Progress", "click Cancel");
@@ -129,7 +129,7 @@ public class MenuTests {
     Assert.Equal("deck_demo_opponent", GameSetup.Instance.otherPlayerDeck.name);
   }
 
-  [Fact] // job 14
+  [Fact]
   public void PostGameGoesToCharacterSelectOrPlaysAgain() {
     Host.Reset();
     StartRun.Run();
@@ -143,13 +143,13 @@ public class MenuTests {
     Assert.NotNull(Host.Find("CharacterSelect"));
   }
 
-  [Fact] // job 16
+  [Fact]
   public void TitleShowsTheBuildVersion() {
     Host.Reset();
     Assert.Contains("Version: 1.0 @ 1", StartRun.Run("show"));
   }
 
-  [Fact] // job 17
+  [Fact]
   public void TitleMoviePlaysAndMenuMusicStartsAndStops() {
     Host.Reset();
     StartRun.Run();

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Job 12: card visuals and score effects follow their targets and report their arrival.
+// Card visuals and score effects follow their targets and report their arrival.
 public class TransformChaserTests {
   [Fact]
   public void ChaserReachesItsTargetAndRaisesArrivalOnce() {
